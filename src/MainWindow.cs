@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+namespace PSTConverterWizard {
+public partial class MainWindow : System.Windows.Forms.Form
+{
+    #region "WRITE LOGS"
+    /// <summary>Appends a message to the log file in the installation folder.</summary>
+    /// <param name="message">String containing the message to write to the log file.</param>
+    private void WriteLog(string message)
+    {
+        // Any failure while logging is swallowed so logging never interrupts the wizard.
+        try
+        {
+            FileInfo fileAltered;
+            StreamWriter textStreamWriter;
+
+            FileStream fs = null;
+            
+            string strFileName = strInstallationPath + A.c91d4da4cbbba7a9cc958ea41d7171152.c97eea7cc5cca6bdbe3bed48fa537ccf9(1206);
+            fileAltered = new FileInfo(strFileName);
+
+            // Creating a missing file and appending to an existing one both leave the stream
+            // positioned at the end, so each call adds one line and never overwrites earlier
+            // entries.
+            if (!fileAltered.Exists)
+            {
+                fs = fileAltered.Create();
+            }
+            else
+            {
+                fs = new FileStream(strFileName, FileMode.Append);
+            }
+
+            textStreamWriter = new StreamWriter(fs);
+            textStreamWriter.WriteLine(message);
+            // Closing the writer also closes the underlying stream and flushes the line.
+            textStreamWriter.Close();           
+        }
+        catch
+        {
+        }
+    }
+    #endregion
+}
+}
