@@ -143,10 +143,7 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    // Unlike the checks above, this one uses <= 0, so the marker counts only when
-                    // it appears after the first character. Text that starts with it comes back
-                    // unchanged.
-                    skip = text.IndexOf(StringTable.Get(23525), 0) <= 0;
+                    skip = text.IndexOf(StringTable.Get(23525), 0) < 0;
                     if (!skip)
                     {
                         // The targets in this branch reuse the replacement entries of the first

@@ -4,6 +4,21 @@ using System.Windows.Forms;
 namespace PSTConverterWizard {
 public partial class MainWindow : System.Windows.Forms.Form
 {
+    private string strInstallationPath = Path.GetDirectoryName(typeof(MainWindow).Assembly.Location) + Path.DirectorySeparatorChar;
+
+    public MainWindow()
+    {
+        InitializeComponent();
+    }
+
+    private void btnClean_Click(object sender, EventArgs e)
+    {
+        string strText = txtText.Text;
+        CleanSpecialCharacters(ref strText);
+        txtText.Text = strText;
+        WriteLog(strText);
+    }
+
     #region "WRITE LOGS"
     /// <summary>Appends a message to the log file in the installation folder.</summary>
     /// <param name="message">String containing the message to write to the log file.</param>
@@ -17,7 +32,7 @@ public partial class MainWindow : System.Windows.Forms.Form
 
             FileStream fs = null;
             
-            string strFileName = strInstallationPath + A.c91d4da4cbbba7a9cc958ea41d7171152.c97eea7cc5cca6bdbe3bed48fa537ccf9(1206);
+            string strFileName = strInstallationPath + StringTable.Get(1206);
             fileAltered = new FileInfo(strFileName);
 
             // Creating a missing file and appending to an existing one both leave the stream
