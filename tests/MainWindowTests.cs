@@ -14,9 +14,10 @@ namespace PSTConverterWizard.Tests
             using (MainWindow window = new MainWindow())
             {
                 window.Show();
-                window.Controls.Find("txtText", true)[0].Text = text;
+                Control txtText = window.Controls.Find("txtText", true)[0];
+                txtText.Text = text;
                 ((Button)window.Controls.Find("btnClean", true)[0]).PerformClick();
-                return window.Controls.Find("txtText", true)[0].Text;
+                return txtText.Text;
             }
         }
 
