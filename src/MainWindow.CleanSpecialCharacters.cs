@@ -21,11 +21,9 @@ namespace PSTConverterWizard
                 // The first branch runs only when both this marker and the next are present. The
                 // else branch runs whenever this marker is missing, and then only if its own
                 // marker is found.
-                bool skip = text.IndexOf(StringTable.Get(28174), 0) < 0;
-                if (!skip)
+                if (text.IndexOf(StringTable.Get(28174), 0) >= 0)
                 {
-                    skip = text.IndexOf(StringTable.Get(32516), 0) < 0;
-                    if (!skip)
+                    if (text.IndexOf(StringTable.Get(32516), 0) >= 0)
                     {
                         // IndexOf above compares with the current culture, while Replace matches
                         // ordinally. A marker found by the check is therefore not guaranteed to be
@@ -143,8 +141,7 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    skip = text.IndexOf(StringTable.Get(23525), 0) < 0;
-                    if (!skip)
+                    if (text.IndexOf(StringTable.Get(23525), 0) >= 0)
                     {
                         // The targets in this branch reuse the replacement entries of the first
                         // branch (33101, 33113 and onward up to 33650). Both branches thus map
