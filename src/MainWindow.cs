@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 namespace PSTConverterWizard {
-public partial class MainWindow : System.Windows.Forms.Form
+public partial class MainWindow : Form
 {
     private string strInstallationPath = Path.GetDirectoryName(typeof(MainWindow).Assembly.Location) + Path.DirectorySeparatorChar;
 
@@ -27,20 +27,20 @@ public partial class MainWindow : System.Windows.Forms.Form
         // Any failure while logging is swallowed so logging never interrupts the wizard.
         try
         {
-            FileInfo fileAltered;
+            FileInfo fileLog;
             StreamWriter textStreamWriter;
 
-            FileStream fs = null;
+            FileStream fs;
             
             string strFileName = strInstallationPath + StringTable.Get(1206);
-            fileAltered = new FileInfo(strFileName);
+            fileLog = new FileInfo(strFileName);
 
             // Creating a missing file and appending to an existing one both leave the stream
             // positioned at the end, so each call adds one line and never overwrites earlier
             // entries.
-            if (!fileAltered.Exists)
+            if (!fileLog.Exists)
             {
-                fs = fileAltered.Create();
+                fs = fileLog.Create();
             }
             else
             {
